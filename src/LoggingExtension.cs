@@ -33,15 +33,14 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Maps Serilog levels onto the host log's three levels. Only Error and Information keep
-        /// their level. Verbose, Debug, Warning and Fatal all become warnings, so Fatal events are
-        /// not logged as errors.
+        /// Maps Serilog levels onto the host log's three levels. Error and Fatal become errors,
+        /// Information stays information, and Verbose, Debug and Warning become warnings.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             // A null format provider renders with the current culture.
             var message = logEvent.RenderMessage(_formatProvider);
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 // The exception is passed only when present, so the host log gets the stack trace.
                 if (logEvent.Exception != null)

@@ -37,6 +37,7 @@ namespace Plugin.Extension.Tests
 
         [Theory]
         [InlineData(LogEventLevel.Error, "ERROR")]
+        [InlineData(LogEventLevel.Fatal, "ERROR")]
         [InlineData(LogEventLevel.Warning, "WARN")]
         [InlineData(LogEventLevel.Debug, "WARN")]
         public void LevelMapsOntoHostLevel(LogEventLevel level, string hostLevel)
