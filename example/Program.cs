@@ -20,18 +20,7 @@ namespace Plugin.Extension.Example
                 var parts = line.Split(new[] { ' ' }, 2);
                 var level = (LogEventLevel)Enum.Parse(typeof(LogEventLevel), parts[0]);
                 var text = (parts.Length > 1 ? parts[1] : "").Split(new[] { " | " }, 2, StringSplitOptions.None);
-                Exception exception = null;
-                if (text.Length > 1)
-                {
-                    try
-                    {
-                        throw new Exception(text[1]);
-                    }
-                    catch (Exception e)
-                    {
-                        exception = e;
-                    }
-                }
+                var exception = text.Length > 1 ? new Exception(text[1]) : null;
                 logger.Write(level, exception, "{Message:l}", text[0]);
             }
         }

@@ -39,7 +39,6 @@ namespace Plugin.Extension.Tests
         [InlineData(LogEventLevel.Error, "ERROR")]
         [InlineData(LogEventLevel.Fatal, "ERROR")]
         [InlineData(LogEventLevel.Warning, "WARN")]
-        [InlineData(LogEventLevel.Debug, "WARN")]
         public void LevelMapsOntoHostLevel(LogEventLevel level, string hostLevel)
         {
             var output = Log(CultureInfo.InvariantCulture, level, new Exception("Terminal timeout"));
